@@ -1541,7 +1541,7 @@ namespace UserModule_MILARO
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DEBUG  .Value == 1 ) )  ) ) 
                     {
                     __context__.SourceCodeLine = 677;
-                    Trace( "(PUSH OUTPUT_MUTE_ON) Index({0:d})", (short)I) ; 
+                    Trace( "(PUSH OUTPUT_MUTE_OFF) Index({0:d})", (short)I) ; 
                     }
                 
                 __context__.SourceCodeLine = 679;
@@ -1739,7 +1739,7 @@ namespace UserModule_MILARO
                 if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DEBUG  .Value == 1 ) )  ) ) 
                     {
                     __context__.SourceCodeLine = 767;
-                    Trace( "(CHANGE SET_INPUT_A) Output({0:d})", (short)I) ; 
+                    Trace( "(CHANGE SET_OUTPUT_A) Output({0:d})", (short)I) ; 
                     }
                 
                 __context__.SourceCodeLine = 769;
