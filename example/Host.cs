@@ -1,7 +1,9 @@
 // The host's part, which the control processor plays for a loaded user module: it starts the
 // module with its parameter and inputs set, and hands every output change on.
 using System;
+using Amplifier;
 using Crestron.Logos.SplusObjects;
+using UserModule_MELBENOR;
 using UserModule_MILARO;
 
 namespace Example
@@ -13,6 +15,21 @@ namespace Example
         {
             var module = Load( new UserModuleClass_MILARO( "MILARO", "1", CrestronStringEncoding.eEncodingASCII ), show );
             module.m_ParameterList[10].UpdateValue( address ); // IP_ADDRESS
+            return Run( module, debug );
+        }
+
+        /// <summary>
+        /// Starts the serial module with TX_SERIAL_COMMAND tied to the amplifier and its replies to
+        /// RX_SERIAL_DATA, as a COM port ties them.
+        /// </summary>
+        public static SplusObject Melbenor( SerialAmplifier amplifier, bool debug, Action<string, uint, string> show )
+        {
+            var module = Load( new UserModuleClass_MELBENOR( "MELBENOR", "1", CrestronStringEncoding.eEncodingASCII ), show );
+            module.OutputChange += ( kind, join, value ) =>
+            {
+                if ( kind == "serial" && join == 0 && value != "" )
+                    module.m_StringInputList[0].Receive( amplifier.Answer( value ) );
+            };
             return Run( module, debug );
         }
 

@@ -1,8 +1,10 @@
 // The host's part: dotnet run --project example -- milaro <address> [debug]
+//                or dotnet run --project example -- melbenor [debug]
 // Loads the module, then reads typed lines until end of input or quit: d <join> <0|1> sets a
 // digital input, a <join> <value> an analog input. Every output change is printed.
 using System;
 using System.Linq;
+using Amplifier;
 using Crestron.Logos.SplusObjects;
 using Example;
 
@@ -11,11 +13,12 @@ Action<string, uint, string> show = ( kind, join, value ) => Console.WriteLine( 
 SplusObject module = args.FirstOrDefault() switch
 {
     "milaro" when args.Length > 1 => Host.Milaro( args[1], debug, show ),
+    "melbenor" => Host.Melbenor( new SerialAmplifier(), debug, show ),
     _ => null
 };
 if ( module == null )
 {
-    Console.WriteLine( "usage: example milaro <address> [debug]" );
+    Console.WriteLine( "usage: example milaro <address> [debug] | melbenor [debug]" );
     return 1;
 }
 string line;
