@@ -113,78 +113,61 @@ namespace Crestron.Logos.SplusObjects
         public StringParameter( uint join, SplusObject owner ) : base( CrestronStringEncoding.eEncodingASCII, 255, owner ) { }
     }
 
-    public class DigitalOutput
+    /// <summary>An output of the module; the host learns of each change through SplusObject.OutputChange.</summary>
+    public abstract class Output
     {
+        readonly string kind;
         readonly uint join;
         readonly SplusObject owner;
-        ushort value;
+        string shown;
 
-        public DigitalOutput( uint join, SplusObject owner )
+        protected Output( string kind, uint join, SplusObject owner, string initial )
         {
+            this.kind = kind;
             this.join = join;
             this.owner = owner;
+            shown = initial;
         }
+
+        /// <summary>Takes the value and tells the host of it when it differs from the last one.</summary>
+        protected void Show( string value )
+        {
+            if ( value == shown )
+                return;
+            shown = value;
+            owner.Publish( kind, join, value );
+        }
+
+        public override string ToString() => shown;
+    }
+
+    public class DigitalOutput : Output
+    {
+        public DigitalOutput( uint join, SplusObject owner ) : base( "digital", join, owner, "0" ) { }
 
         /// <summary>Any non-zero value drives the output high.</summary>
         public ushort Value
         {
-            get => value;
-            set
-            {
-                ushort level = (ushort)( value != 0 ? 1 : 0 );
-                if ( level == this.value )
-                    return;
-                this.value = level;
-                owner.Publish( "digital", join, level.ToString() );
-            }
+            get => ushort.Parse( ToString() );
+            set => Show( value != 0 ? "1" : "0" );
         }
     }
 
-    public class AnalogOutput
+    public class AnalogOutput : Output
     {
-        readonly uint join;
-        readonly SplusObject owner;
-        ushort value;
-
-        public AnalogOutput( uint join, SplusObject owner )
-        {
-            this.join = join;
-            this.owner = owner;
-        }
+        public AnalogOutput( uint join, SplusObject owner ) : base( "analog", join, owner, "0" ) { }
 
         public ushort Value
         {
-            get => value;
-            set
-            {
-                if ( value == this.value )
-                    return;
-                this.value = value;
-                owner.Publish( "analog", join, value.ToString() );
-            }
+            get => ushort.Parse( ToString() );
+            set => Show( value.ToString() );
         }
     }
 
-    public class StringOutput
+    public class StringOutput : Output
     {
-        readonly uint join;
-        readonly SplusObject owner;
-        string text = "";
+        public StringOutput( uint join, SplusObject owner ) : base( "serial", join, owner, "" ) { }
 
-        public StringOutput( uint join, SplusObject owner )
-        {
-            this.join = join;
-            this.owner = owner;
-        }
-
-        public void UpdateValue( CrestronString value )
-        {
-            if ( value == text )
-                return;
-            text = value.ToString();
-            owner.Publish( "serial", join, text );
-        }
-
-        public override string ToString() => text;
+        public void UpdateValue( CrestronString value ) => Show( value.ToString() );
     }
 }
