@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Amplifier;
 using Crestron.Logos.SplusObjects;
@@ -55,6 +56,13 @@ namespace UserModules.Tests
             Press( module, 23 ); // SET_OUTPUT_D[6]
             Press( module, 3 ); // SET_INPUT_D[2]
             Assert.True( Soon( () => Amp.Route[6] == 2 && Analog( module, 9 ) == 2 ) );
+            // An input pressed while a route is still being sent starts the next pick.
+            Press( module, 4 ); // SET_INPUT_D[3]
+            Press( module, 22 ); // SET_OUTPUT_D[5]
+            Press( module, 3 ); // SET_INPUT_D[2]
+            Assert.False( Within( 2500, () => Amp.Route[5] != 3 || Analog( module, 8 ) != 3 ) );
+            Press( module, 23 ); // SET_OUTPUT_D[6]
+            Assert.True( Soon( () => Amp.Route[6] == 2 ) );
         }
 
         [Fact]
@@ -91,6 +99,10 @@ namespace UserModules.Tests
             var module = Load();
             SetAnalog( module, 21, 37 ); // OUTPUT_VOLUME_SET_LEVEL[4]
             Assert.True( Soon( () => Amp.Volume[4] == 37 && Analog( module, 39 ) == 37 ) ); // OUTPUT_VOLUME[4]
+            // Levels that change together, as a group of faders does, each get their own request.
+            for ( uint output = 1; output <= 3; output++ )
+                SetAnalog( module, 17 + output, (ushort)( 20 + output ) );
+            Assert.True( Soon( () => Amp.Volume[1] == 21 && Amp.Volume[2] == 22 && Amp.Volume[3] == 23 ) );
         }
 
         [Fact]
@@ -105,25 +117,33 @@ namespace UserModules.Tests
         [Fact]
         public async Task TagParserTakesOnlyTheElementsOnThePage()
         {
-            // A page with two elements, served to both start-up reads from another loopback address.
+            // Two small pages for the two start-up reads, from another loopback address: the init
+            // page in one piece, the status page in two that split a tag.
             var server = new TcpListener( IPAddress.Parse( "127.0.0.2" ), 80 );
             server.Start();
+            const string status = "<oCh2_Volume>9</oCh2_Volume><oCh3_Mute>1</oCh3_Mute>";
             var served = Task.Run( () =>
             {
-                for ( int page = 0; page < 2; page++ )
+                foreach ( var pieces in new[] {
+                    new[] { "HTTP/1.1 200 OK\r\n\r\n<iCh10_Gain>-33</iCh10_Gain>" },
+                    new[] { $"HTTP/1.1 200 OK\r\nContent-Length: {status.Length}\r\n\r\n{status[..8]}", status[8..] } } )
                     using ( var client = server.AcceptTcpClient() )
                     {
                         var stream = client.GetStream();
                         _ = stream.Read( new byte[4096], 0, 4096 );
-                        stream.Write( Encoding.ASCII.GetBytes( "HTTP/1.1 200 OK\r\n\r\n<iCh10_Gain>-33</iCh10_Gain><oCh2_Volume>9</oCh2_Volume>" ) );
+                        foreach ( string piece in pieces )
+                        {
+                            stream.Write( Encoding.ASCII.GetBytes( piece ) );
+                            Thread.Sleep( 300 );
+                        }
                     }
             } );
             var changes = new ConcurrentQueue<string>();
             Host.Milaro( "127.0.0.2", false, ( kind, join, value ) => changes.Enqueue( $"{kind} {join}: {value}" ) );
             await served.WaitAsync( TimeSpan.FromSeconds( 5 ) );
             server.Stop();
-            // INPUT_GAIN_VOLUME[10] and OUTPUT_VOLUME[2], and nothing else: not iCh1_Gain from iCh10_Gain.
-            Assert.Equal( new[] { "analog 29: 33", "analog 37: 9" }, changes.OrderBy( change => change ) );
+            // INPUT_GAIN_VOLUME[10], OUTPUT_VOLUME[2] and OUTPUT_MUTE[3], and nothing else: not iCh1_Gain from iCh10_Gain.
+            Assert.Equal( new[] { "analog 29: 33", "analog 37: 9", "digital 2: 1" }, changes.OrderBy( change => change ) );
         }
 
         [Fact]

@@ -14,8 +14,8 @@ namespace UserModule_MILARO
     public class UserModuleClass_MILARO : SplusObject
     {
         /// <summary>
-        /// Declared but not taken anywhere in the code here, so handlers are not serialised through
-        /// it.
+        /// Taken by SENDHTTPREQUEST, so requests use the one client in turn, each from its connect
+        /// until its reply has closed the socket.
         /// </summary>
         static CCriticalSection g_criticalSection = new CCriticalSection();
 
@@ -59,7 +59,8 @@ namespace UserModule_MILARO
         /// <summary>
         /// Opens a connection to IP_ADDRESS on port 80, waits for it to come up, then sends one
         /// HTTP/1.1 request. TYPEOFREQUEST is matched exactly against "POST" or "GET". The response
-        /// arrives later in CLIENT_OnSocketReceive_10, not here.
+        /// arrives in CLIENT_OnSocketReceive_10, not here; this waits until that has closed the
+        /// socket before the next request may connect.
         /// </summary>
         private void SENDHTTPREQUEST (  SplusExecutionContext __context__, CrestronString TYPEOFREQUEST , CrestronString TARGET , CrestronString POSTDATA ) 
             { 
@@ -74,6 +75,7 @@ namespace UserModule_MILARO
             PACKET  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 200, this );
             
             
+            g_criticalSection.Enter();
             __context__.SourceCodeLine = 248;
             X = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 250;
@@ -156,6 +158,17 @@ namespace UserModule_MILARO
                 Trace( "(SendHTTPRequest) Response({0:d})", (short)Y) ; 
                 }
             
+            __context__.SourceCodeLine = 272;
+            // Waits, again at most about 2 s, for the receive handler to close the socket after the
+            // reply, so the next request neither connects nor sends on this one's socket.
+            X = (ushort) ( 0 ) ; 
+            while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt( G_SOCKETSTATUS == 2 ) ) && Functions.TestForTrue ( Functions.BoolToInt( (X < 10) ) ) )  ) ) ) 
+                { 
+                Functions.Delay (  (int) ( 20 ) ) ; 
+                X = (ushort) ( (X + 1) ) ; 
+                } 
+            
+            g_criticalSection.Leave();
             
             }
             
@@ -202,7 +215,7 @@ namespace UserModule_MILARO
             }
             
         /// <summary>
-        /// Called right after a route is sent. It first reports the chosen input on the output's
+        /// Called right before a route is sent. It first reports the chosen input on the output's
         /// CURRENT_SELECTED_INPUT slot, then clears both selections. The order matters: clearing
         /// first would write input 0 to slot 0. Because both are cleared, every later route needs
         /// both an input and an output press again.
@@ -230,7 +243,8 @@ namespace UserModule_MILARO
         /// <summary>
         /// Routes INPUT to OUTPUT with one POST, then refreshes status. If either value is 0,
         /// nothing is sent. This lets input and output be pressed in either order: the first press
-        /// only latches its value.
+        /// only latches its value. The selections are cleared before the POST goes out, so a press
+        /// made while it is sent starts the next route.
         /// </summary>
         private void AUDIOSWITCHING (  SplusExecutionContext __context__, ushort INPUT , ushort OUTPUT ) 
             { 
@@ -273,10 +287,10 @@ namespace UserModule_MILARO
             MakeString ( POST_DATA , "iCh{0:d}_oCh{1:d}_Set=1", (short)INPUT, (short)OUTPUT) ; 
             __context__.SourceCodeLine = 323;
             MakeString ( TARGET , "/cgi/com.cgi") ; 
-            __context__.SourceCodeLine = 325;
-            SENDHTTPREQUEST (  __context__ , HTTPREQ, TARGET, POST_DATA) ; 
             __context__.SourceCodeLine = 327;
             RESETAUDIOSWITCHING (  __context__  ) ; 
+            __context__.SourceCodeLine = 325;
+            SENDHTTPREQUEST (  __context__ , HTTPREQ, TARGET, POST_DATA) ; 
             __context__.SourceCodeLine = 329;
             // Waits 0.5 s so the amplifier can apply the route before the status page is read
             // back.
@@ -1820,9 +1834,9 @@ namespace UserModule_MILARO
             return this;
         }
     /// <summary>
-    /// Treats whatever has arrived as one complete response. It parses it, empties the buffer and
-    /// closes the socket, so the next request starts clean. A reply split over several receive
-    /// events is parsed piece by piece, and the socket is already closed after the first piece.
+    /// Waits until the whole response has arrived, its headers and as many body characters as its
+    /// Content-Length gives, however many receive events it takes. Then it parses it, empties the
+    /// buffer and closes the socket, so the next request starts clean.
     /// </summary>
     object CLIENT_OnSocketReceive_10 ( Object __Info__ )
     
@@ -1834,9 +1848,26 @@ namespace UserModule_MILARO
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__SocketInfo__);
         CrestronString RXDATA;
+        ushort HEADEREND = 0;
+        ushort BODYLENGTH = 0;
         // Same 16384-character size as the client's receive buffer, so the whole buffer fits.
         RXDATA  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 16384, this );
         
+        
+        __context__.SourceCodeLine = 797;
+        // The headers end with a blank line; a missing Content-Length counts as no body.
+        HEADEREND = (ushort) ( Functions.Find( "\u000D\u000A\u000D\u000A" , CLIENT . SocketRxBuf ) ) ; 
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "Content-Length:" , CLIENT . SocketRxBuf ) > 0 ) )  ) ) 
+            {
+            BODYLENGTH = (ushort) ( Functions.Atoi( Functions.Mid( CLIENT . SocketRxBuf , (int)( (Functions.Find( "Content-Length:" , CLIENT . SocketRxBuf ) + 15) ) , (int)( 8 ) ) ) ) ; 
+            }
+        
+        __context__.SourceCodeLine = 798;
+        // Not all in yet: the piece stays in the buffer and the socket stays open for the rest.
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt( (HEADEREND == 0) ) ) || Functions.TestForTrue( Functions.BoolToInt( (Functions.Length( CLIENT . SocketRxBuf ) < ((HEADEREND + 3) + BODYLENGTH)) ) ) ) )  ) ) 
+            {
+            return this;
+            }
         
         __context__.SourceCodeLine = 799;
         RXDATA .UpdateValue ( CLIENT . SocketRxBuf  ) ; 

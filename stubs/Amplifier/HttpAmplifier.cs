@@ -67,7 +67,6 @@ namespace Amplifier
             string response = body == null
                 ? "HTTP/1.1 404 Not Found\r\nContent-Length: 0\r\nConnection: close\r\n\r\n"
                 : $"HTTP/1.1 200 OK\r\nContent-Type: text/xml\r\nContent-Length: {body.Length}\r\nConnection: close\r\n\r\n{body}";
-            // One write, since the module reads only the first piece that arrives.
             byte[] bytes = Encoding.ASCII.GetBytes( response );
             stream.Write( bytes, 0, bytes.Length );
         }

@@ -5,6 +5,10 @@ namespace Crestron.SimplSharp
 {
     public class CCriticalSection
     {
+        /// <summary>Waits until no other thread holds it, then holds it.</summary>
+        public void Enter() => Monitor.Enter( this );
+
+        public void Leave() => Monitor.Exit( this );
     }
 
     public class CEvent
