@@ -47,6 +47,13 @@ namespace UserModules.Tests
             SetAnalog( module, 1, 2 ); // SET_INPUT_A
             SetAnalog( module, 2, 7 ); // SET_OUTPUT_A
             Assert.True( Soon( () => amp.Route[7] == 2 && Analog( module, 7 ) == 2 && Analog( module, 39 ) == 44 ) );
+            // Replies that land in the buffer together, the last one cut short, are all read.
+            amp.Volume[8] = 55;
+            amp.Mute[8] = true;
+            string mute = amp.Answer( "Status=Mute:Speaker:8" );
+            module.m_StringInputList[0].Receive( amp.Answer( "Status=Volume:Speaker:8" ) + mute[..10] );
+            module.m_StringInputList[0].Receive( mute[10..] );
+            Assert.True( Soon( () => Analog( module, 40 ) == 55 && Digital( module, 8 ) == 1 ) ); // OUTPUT_VOLUME[8], OUTPUT_MUTE[8]
         }
 
         [Fact]
@@ -79,6 +86,13 @@ namespace UserModules.Tests
             module.m_DigitalInputList[87].Value = 0;
             released = amp.Volume[4];
             Assert.False( Within( 1000, () => amp.Volume[4] != released ) );
+            // Released and another pressed within the half second: the first ramp does not go on.
+            module.m_DigitalInputList[71].Value = 1;
+            Assert.True( Soon( () => amp.Volume[4] == released + 1 ) );
+            module.m_DigitalInputList[71].Value = 0;
+            module.m_DigitalInputList[89].Value = 1; // OUTPUT_VOLUME_DOWN[6] held
+            Assert.False( Within( 1200, () => amp.Volume[4] != released + 1 ) );
+            module.m_DigitalInputList[89].Value = 0;
         }
 
         [Fact]

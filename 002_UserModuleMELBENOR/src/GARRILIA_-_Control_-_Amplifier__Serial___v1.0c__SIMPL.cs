@@ -35,6 +35,9 @@ namespace UserModule_MELBENOR
         InOutArray<Crestron.Logos.SplusObjects.AnalogOutput> OUTPUT_VOLUME;
         ushort VOLUME_RAMP_FAILSAFE = 0;
         ushort VOLUME_RAMP_FAILSAFE_MAX = 0;
+        // Counts the releases of the volume buttons. A ramp runs only until the first one after
+        // its press.
+        ushort VOLUME_RAMP_RELEASES = 0;
         ushort CURRENT_INPUT = 0;
         ushort CURRENT_OUTPUT = 0;
         CrestronString SERIAL_COMMAND_TAIL;
@@ -746,7 +749,8 @@ private object INPUT_GAIN_DOWN_OnPush_3 ( Object __EventInfo__ )
 /// <summary>
 /// Keeps sending the "+" step every half second while the button is held. The loop ends when the
 /// release handler sets IN_VOLUME_RAMP to "false", or when the shared counter goes past
-/// VOLUME_RAMP_FAILSAFE_MAX.
+/// VOLUME_RAMP_FAILSAFE_MAX. A release ends it even if a new press sets the flag again before
+/// the loop wakes.
 /// </summary>
 private object OUTPUT_VOLUME_UP_OnPush_4 ( Object __EventInfo__ )
 
@@ -756,6 +760,7 @@ private object OUTPUT_VOLUME_UP_OnPush_4 ( Object __EventInfo__ )
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
         ushort OUTPUT = 0;
+        ushort RELEASES = 0;
         CrestronString CMD;
         CMD  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         
@@ -775,10 +780,11 @@ private object OUTPUT_VOLUME_UP_OnPush_4 ( Object __EventInfo__ )
         // A single flag and a single counter serve all 16 outputs and both directions. Releasing
         // any up or down button stops every loop that is running.
         IN_VOLUME_RAMP  .UpdateValue ( "true"  ) ; 
+        RELEASES = (ushort) ( VOLUME_RAMP_RELEASES ) ; 
         __context__.SourceCodeLine = 569;
         // The counter is not reset here, only on release. If a ramp ended at the cap, the next
         // press starts at the cap and the loop does not run until a release resets it.
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt(IN_VOLUME_RAMP  == "true") ) && Functions.TestForTrue( Functions.BoolToInt(VOLUME_RAMP_FAILSAFE <= VOLUME_RAMP_FAILSAFE_MAX) ) ))  ) ) 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt(IN_VOLUME_RAMP  == "true") ) && Functions.TestForTrue( Functions.BoolToInt(VOLUME_RAMP_FAILSAFE <= VOLUME_RAMP_FAILSAFE_MAX) ) && Functions.TestForTrue( Functions.BoolToInt(RELEASES == VOLUME_RAMP_RELEASES) ) ))  ) ) 
             { 
             __context__.SourceCodeLine = 571;
             VOLUME_RAMP_FAILSAFE = (ushort) ( (VOLUME_RAMP_FAILSAFE + 1) ) ; 
@@ -824,6 +830,7 @@ private object OUTPUT_VOLUME_UP_OnRelease_5 ( Object __EventInfo__ )
         
         __context__.SourceCodeLine = 585;
         VOLUME_RAMP_FAILSAFE = (ushort) ( 0 ) ; 
+        VOLUME_RAMP_RELEASES = (ushort) ( (VOLUME_RAMP_RELEASES + 1) ) ; 
         __context__.SourceCodeLine = 586;
         IN_VOLUME_RAMP  .UpdateValue ( "false"  ) ; 
         
@@ -847,6 +854,7 @@ private object OUTPUT_VOLUME_DOWN_OnPush_6 ( Object __EventInfo__ )
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
         ushort OUTPUT = 0;
+        ushort RELEASES = 0;
         CrestronString CMD;
         CMD  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         
@@ -864,8 +872,9 @@ private object OUTPUT_VOLUME_DOWN_OnPush_6 ( Object __EventInfo__ )
         MakeString ( CMD , "Output_Volume=Output:{0}:{1:d},-", OUTPUT_TYPE , (short)OUTPUT) ; 
         __context__.SourceCodeLine = 601;
         IN_VOLUME_RAMP  .UpdateValue ( "true"  ) ; 
+        RELEASES = (ushort) ( VOLUME_RAMP_RELEASES ) ; 
         __context__.SourceCodeLine = 603;
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt(IN_VOLUME_RAMP  == "true") ) && Functions.TestForTrue( Functions.BoolToInt(VOLUME_RAMP_FAILSAFE <= VOLUME_RAMP_FAILSAFE_MAX) ) ))  ) ) 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.TestForTrue( Functions.BoolToInt(IN_VOLUME_RAMP  == "true") ) && Functions.TestForTrue( Functions.BoolToInt(VOLUME_RAMP_FAILSAFE <= VOLUME_RAMP_FAILSAFE_MAX) ) && Functions.TestForTrue( Functions.BoolToInt(RELEASES == VOLUME_RAMP_RELEASES) ) ))  ) ) 
             { 
             __context__.SourceCodeLine = 605;
             VOLUME_RAMP_FAILSAFE = (ushort) ( (VOLUME_RAMP_FAILSAFE + 1) ) ; 
@@ -908,6 +917,7 @@ private object OUTPUT_VOLUME_DOWN_OnRelease_7 ( Object __EventInfo__ )
         
         __context__.SourceCodeLine = 620;
         VOLUME_RAMP_FAILSAFE = (ushort) ( 0 ) ; 
+        VOLUME_RAMP_RELEASES = (ushort) ( (VOLUME_RAMP_RELEASES + 1) ) ; 
         __context__.SourceCodeLine = 621;
         IN_VOLUME_RAMP  .UpdateValue ( "false"  ) ; 
         
@@ -1176,7 +1186,7 @@ private object SET_OUTPUT_A_OnChange_14 ( Object __EventInfo__ )
 }
     
 /// <summary>
-/// Collects one CR LF–terminated reply and hands it to the parser. The "\r\n" stays at the end of
+/// Collects each CR LF–terminated reply and hands it to the parser. The "\r\n" stays at the end of
 /// DATA, and the fixed-position parsers count on that.
 /// </summary>
 private object RX_SERIAL_DATA_OnChange_15 ( Object __EventInfo__ )
@@ -1197,9 +1207,13 @@ private object RX_SERIAL_DATA_OnChange_15 ( Object __EventInfo__ )
         __context__.SourceCodeLine = 750;
         PROCESSINCOMINGMESSAGE (  __context__ , DATA) ; 
         __context__.SourceCodeLine = 752;
-        // Drops whatever else is still in the receive buffer, including any second reply that came
-        // in with this one. Only one message is handled per change event.
-        Functions.ClearBuffer ( RX_SERIAL_DATA ) ; 
+        // Further replies that came in with this one are parsed too, in order. The start of a
+        // reply not yet complete stays in the buffer until its "\r\n" arrives.
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\r\n" , RX_SERIAL_DATA ) > 0 ))  ) ) 
+            { 
+            DATA  .UpdateValue ( Functions.Gather ( "\r\n" , RX_SERIAL_DATA )  ) ; 
+            PROCESSINCOMINGMESSAGE (  __context__ , DATA) ; 
+            } 
         __context__.SourceCodeLine = 753;
         Functions.ClearBuffer ( DATA ) ; 
         
