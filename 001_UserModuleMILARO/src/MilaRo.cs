@@ -1849,6 +1849,7 @@ namespace UserModule_MILARO
         SplusExecutionContext __context__ = SplusThreadStartCode(__SocketInfo__);
         CrestronString RXDATA;
         ushort HEADEREND = 0;
+        ushort LENGTHHEADER = 0;
         ushort BODYLENGTH = 0;
         // Same 16384-character size as the client's receive buffer, so the whole buffer fits.
         RXDATA  = new CrestronString( CrestronStringEncoding.eEncodingASCII, 16384, this );
@@ -1857,9 +1858,10 @@ namespace UserModule_MILARO
         __context__.SourceCodeLine = 797;
         // The headers end with a blank line; a missing Content-Length counts as no body.
         HEADEREND = (ushort) ( Functions.Find( "\u000D\u000A\u000D\u000A" , CLIENT . SocketRxBuf ) ) ; 
-        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "Content-Length:" , CLIENT . SocketRxBuf ) > 0 ) )  ) ) 
+        LENGTHHEADER = (ushort) ( Functions.Find( "Content-Length:" , CLIENT . SocketRxBuf ) ) ; 
+        if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( LENGTHHEADER > 0 ) )  ) ) 
             {
-            BODYLENGTH = (ushort) ( Functions.Atoi( Functions.Mid( CLIENT . SocketRxBuf , (int)( (Functions.Find( "Content-Length:" , CLIENT . SocketRxBuf ) + 15) ) , (int)( 8 ) ) ) ) ; 
+            BODYLENGTH = (ushort) ( Functions.Atoi( Functions.Mid( CLIENT . SocketRxBuf , (int)( (LENGTHHEADER + 15) ) , (int)( 8 ) ) ) ) ; 
             }
         
         __context__.SourceCodeLine = 798;
