@@ -1,4 +1,4 @@
-// Stand-in for the HTTP amplifier that 001_UserModuleMILARO drives: 16 inputs and 16 outputs,
+// Stand-in for the HTTP amplifier that UserModule_MILARO drives: 16 inputs and 16 outputs,
 // set through POST /cgi/com.cgi and read through /xml/status.xml and /xml/init.xml on port 80.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the serial amplifier that 002_UserModuleMELBENOR drives: 16 inputs and 16 outputs,
+// Stand-in for the serial amplifier that UserModule_MELBENOR drives: 16 inputs and 16 outputs,
 // one reply line for each command line. Each reply starts with the prompt "> " and gives levels as
 // three digits, so that the module's fixed read positions find the channel and the level.
 using System;
