@@ -681,22 +681,22 @@ private object INPUT_GAIN_UP_OnPush_2 ( Object __EventInfo__ )
     try
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
-        ushort LEVEL = 0;
+        ushort INPUT = 0;
         CrestronString CMD;
         CMD  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         
         
         __context__.SourceCodeLine = 532;
-        LEVEL = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
+        INPUT = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
         __context__.SourceCodeLine = 533;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DEBUG  .Value == 1 ))  ) ) 
             { 
             __context__.SourceCodeLine = 533;
-            Trace( "(PUSH INPUT_GAIN_UP) Input({0:d})", (short)LEVEL) ; 
+            Trace( "(PUSH INPUT_GAIN_UP) Input({0:d})", (short)INPUT) ; 
             } 
         
         __context__.SourceCodeLine = 536;
-        MakeString ( CMD , "Input_Gain=Input:{0}:{1:d},+", INPUT_TYPE , (short)LEVEL) ; 
+        MakeString ( CMD , "Input_Gain=Input:{0}:{1:d},+", INPUT_TYPE , (short)INPUT) ; 
         __context__.SourceCodeLine = 538;
         SENDSERIALCOMMAND (  __context__ , CMD) ; 
         
@@ -719,22 +719,22 @@ private object INPUT_GAIN_DOWN_OnPush_3 ( Object __EventInfo__ )
     try
     {
         SplusExecutionContext __context__ = SplusThreadStartCode(__eInfo__);
-        ushort LEVEL = 0;
+        ushort INPUT = 0;
         CrestronString CMD;
         CMD  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 128, this );
         
         
         __context__.SourceCodeLine = 546;
-        LEVEL = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
+        INPUT = (ushort) ( Functions.GetLastModifiedArrayIndex( __eInfo__ ) ) ; 
         __context__.SourceCodeLine = 547;
         if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DEBUG  .Value == 1 ))  ) ) 
             { 
             __context__.SourceCodeLine = 547;
-            Trace( "(PUSH INPUT_GAIN_DOWN) Input({0:d})", (short)LEVEL) ; 
+            Trace( "(PUSH INPUT_GAIN_DOWN) Input({0:d})", (short)INPUT) ; 
             } 
         
         __context__.SourceCodeLine = 549;
-        MakeString ( CMD , "Input_Gain=Input:{0}:{1:d},-", INPUT_TYPE , (short)LEVEL) ; 
+        MakeString ( CMD , "Input_Gain=Input:{0}:{1:d},-", INPUT_TYPE , (short)INPUT) ; 
         __context__.SourceCodeLine = 551;
         SENDSERIALCOMMAND (  __context__ , CMD) ; 
         
