@@ -66,7 +66,7 @@ namespace UserModule_MILARO
             { 
             ushort X = 0;
             
-            short Y = 0;
+            short SENDSTATUS = 0;
             
             CrestronString PACKET;
             // The whole request, headers plus body, is built in this 200-character string, so long
@@ -150,12 +150,12 @@ namespace UserModule_MILARO
             __context__.SourceCodeLine = 269;
             // The return value is only traced. A failed send does not retry, and no later step
             // checks it.
-            Y = (short) ( Functions.SocketSend( CLIENT , PACKET ) ) ; 
+            SENDSTATUS = (short) ( Functions.SocketSend( CLIENT , PACKET ) ) ; 
             __context__.SourceCodeLine = 271;
             if ( Functions.TestForTrue  ( ( Functions.BoolToInt ( DEBUG  .Value == 1 ) )  ) ) 
                 {
                 __context__.SourceCodeLine = 271;
-                Trace( "(SendHTTPRequest) Response({0:d})", (short)Y) ; 
+                Trace( "(SendHTTPRequest) Response({0:d})", (short)SENDSTATUS) ; 
                 }
             
             __context__.SourceCodeLine = 272;
