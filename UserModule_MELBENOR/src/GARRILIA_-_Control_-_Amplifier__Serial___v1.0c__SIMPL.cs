@@ -1200,20 +1200,19 @@ private object RX_SERIAL_DATA_OnChange_15 ( Object __EventInfo__ )
         DATA  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 1024, this );
         
         
-        __context__.SourceCodeLine = 748;
-        // Gather waits until "\r\n" is in the buffer and removes the text up to and including it.
-        // Replies without this ending are never parsed.
-        DATA  .UpdateValue ( Functions.Gather ( "\r\n" , RX_SERIAL_DATA )  ) ; 
-        __context__.SourceCodeLine = 750;
-        PROCESSINCOMINGMESSAGE (  __context__ , DATA) ; 
-        __context__.SourceCodeLine = 752;
         // Further replies that came in with this one are parsed too, in order. The start of a
         // reply not yet complete stays in the buffer until its "\r\n" arrives.
-        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\r\n" , RX_SERIAL_DATA ) > 0 ))  ) ) 
+        do 
             { 
+            __context__.SourceCodeLine = 748;
+            // Gather waits until "\r\n" is in the buffer and removes the text up to and including
+            // it. Replies without this ending are never parsed.
             DATA  .UpdateValue ( Functions.Gather ( "\r\n" , RX_SERIAL_DATA )  ) ; 
+            __context__.SourceCodeLine = 750;
             PROCESSINCOMINGMESSAGE (  __context__ , DATA) ; 
+            __context__.SourceCodeLine = 752;
             } 
+        while ( Functions.TestForTrue  ( ( Functions.BoolToInt ( Functions.Find( "\r\n" , RX_SERIAL_DATA ) > 0 ))  ) ) ; 
         __context__.SourceCodeLine = 753;
         Functions.ClearBuffer ( DATA ) ; 
         
